@@ -27,6 +27,14 @@ namespace UnityEngine
             return From(a.ToNumerics() - b.ToNumerics());
         }
 
+        /// <summary>
+        /// The coordinates with two decimals, as "(x, y, z)".
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z);
+        }
+
         internal System.Numerics.Vector3 ToNumerics()
         {
             return new System.Numerics.Vector3(x, y, z);
