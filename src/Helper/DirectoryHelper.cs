@@ -100,12 +100,12 @@ namespace DrateRio.Helper
                 {
                     // Key is the file name up to its first dot, e.g. "Walk.anim.meta" gives
                     // "Walk".
-                    string key = fileSysInfo.Name.Substring(0, fileSysInfo.Name.IndexOf('.'));
+                    string key = fileSysInfo.Name.Split('.')[0];
                     string value = fileSysInfo.FullName.Replace("\\", "/");
                     // path must use forward slashes to be found in the converted name. Example:
                     // path "C:/P" and file "C:/P/A/Walk.anim" give "A/Walk".
                     value = value.Replace("\\", "/").Substring(value.IndexOf(path) + path.Length+1);
-                    value = value.Substring(0, value.IndexOf('.'));
+                    value = value.Substring(0, value.Length - fileSysInfo.Name.Length) + key;
                     // When names repeat, the first file enumerated wins and later ones are skipped
                     // without notice.
                     if (!map.ContainsKey(key))
@@ -150,13 +150,13 @@ namespace DrateRio.Helper
                 {
                     // Compares the name before the first dot, so "WalkingForward.anim" matches
                     // "WalkingForward".
-                    if (fileSysInfo.Name.Substring(0, fileSysInfo.Name.IndexOf('.')) == FileName)
+                    if (fileSysInfo.Name.Split('.')[0] == FileName)
                     {
                         string value = fileSysInfo.FullName.Replace("\\", "/");
                         // The result is relative to Application.dataPath, with no leading slash
                         // and no extension.
                         value = value.Replace("\\", "/").Substring(value.IndexOf(Application.dataPath) + Application.dataPath.Length+1);
-                        value = value.Substring(0, value.IndexOf('.'));
+                        value = value.Substring(0, value.Length - fileSysInfo.Name.Length) + FileName;
                         return value;
                     }
                 }

@@ -58,12 +58,14 @@ namespace DrateRio.Tests
             Write("Idle.anim");
             Write("A/Walk.anim");
             Write("B/Walk.anim.meta");
+            Write("LICENSE");
             string first = new DirectoryInfo(m_Root).GetFileSystemInfos().First(info => info is DirectoryInfo).Name;
 
             var map = DirectoryHelper.Director(m_Root);
 
-            Assert.Equal(2, map.Count);
+            Assert.Equal(3, map.Count);
             Assert.Equal("Idle", map["Idle"]);
+            Assert.Equal("LICENSE", map["LICENSE"]);
             Assert.Equal(first + "/Walk", map["Walk"]);
         }
 
@@ -74,9 +76,11 @@ namespace DrateRio.Tests
             string folder = Path.Combine(Application.dataPath, Path.GetFileName(m_Root));
             Directory.CreateDirectory(Path.Combine(folder, "Animations"));
             File.WriteAllText(Path.Combine(folder, "Animations/WalkingForward.anim"), "");
+            File.WriteAllText(Path.Combine(folder, "Animations/LICENSE"), "");
             try
             {
                 Assert.Equal(Path.GetFileName(m_Root) + "/Animations/WalkingForward", DirectoryHelper.GetPath("WalkingForward"));
+                Assert.Equal(Path.GetFileName(m_Root) + "/Animations/LICENSE", DirectoryHelper.GetPath("LICENSE"));
                 Assert.Null(DirectoryHelper.GetPath("Nothing" + Guid.NewGuid().ToString("N")));
             }
             finally
