@@ -12,22 +12,22 @@ namespace DrateRio.Helper
         /// 获得数组中所有符合的参数
         /// </summary>
         /// <typeparam name="T">参数类型</typeparam>
-        /// <param name="allEnemy">数组</param>
+        /// <param name="array">数组</param>
         /// <param name="handler">事件</param>
-        public static T[] FindAll<T>(this T[] allEnemy, Func<T, bool> handler)
+        public static T[] FindAll<T>(this T[] array, Func<T, bool> handler)
         {
             // Matches keep their input order. If nothing matches, the result is an empty array,
             // never null.
-            List<T> enemys = new List<T>();
-            var count = allEnemy.Length;
+            List<T> matches = new List<T>();
+            var count = array.Length;
             for (int i = 0; i < count; i++)
             {
-                if (handler(allEnemy[i]))
+                if (handler(array[i]))
                 {
-                    enemys.Add(allEnemy[i]);
+                    matches.Add(array[i]);
                 }
             }
-            return enemys.ToArray();
+            return matches.ToArray();
         }
 
         /// <summary>
@@ -35,17 +35,17 @@ namespace DrateRio.Helper
         /// 注 建议获得的数据只有1个，多个请用FindAll
         /// </summary>
         /// <typeparam name="T">参数类型</typeparam>
-        /// <param name="allEnemy">数组</param>
+        /// <param name="array">数组</param>
         /// <param name="handler">事件</param>
-        public static T Find<T>(this T[] allEnemy, Func<T, bool> handler)
+        public static T Find<T>(this T[] array, Func<T, bool> handler)
         {
             // Only the first match is returned.
-            var count = allEnemy.Length;
+            var count = array.Length;
             for (int i = 0; i < count; i++)
             {
-                if (handler(allEnemy[i]))
+                if (handler(array[i]))
                 {
-                    return allEnemy[i];
+                    return array[i];
                 }
             }
             // With no match the result is default(T), null for reference types, which looks the
@@ -57,14 +57,14 @@ namespace DrateRio.Helper
         /// 数组中是否含有参数
         /// </summary>
         /// <typeparam name="T">参数类型</typeparam>
-        /// <param name="allEnemy">数组</param>
-        /// <param name="Temp">用于判定的参数</param>
-        public static bool Contains<T>(this T[] allEnemy, T Temp)
+        /// <param name="array">数组</param>
+        /// <param name="item">用于判定的参数</param>
+        public static bool Contains<T>(this T[] array, T item)
         {
             // Membership uses List<T>.Contains, so the type's default equality applies. A null
             // array throws ArgumentNullException here.
-            List<T> temp = new List<T>(allEnemy);
-            if (temp.Contains(Temp))
+            List<T> temp = new List<T>(array);
+            if (temp.Contains(item))
             {
                 return true;
             }
@@ -76,26 +76,26 @@ namespace DrateRio.Helper
         /// </summary>
         /// <typeparam name="T">数组类型</typeparam>
         /// <typeparam name="R">用于判定的参数类型</typeparam>
-        /// <param name="allEnemy">数组</param>
+        /// <param name="array">数组</param>
         /// <param name="handler">事件</param>
-        public static T GetMax<T, R>(this T[] allEnemy, Func<T, R> handler) where R : IComparable
+        public static T GetMax<T, R>(this T[] array, Func<T, R> handler) where R : IComparable
         {
             // Null or empty input returns default(T) instead of throwing, unlike FindAll and Find.
-            if (allEnemy == null || allEnemy.Length == 0)
+            if (array == null || array.Length == 0)
             {
                 return default(T);
             }
 
-            var Data = allEnemy[0];
-            var count = allEnemy.Length;
+            var Data = array[0];
+            var count = array.Length;
             for (int i = 1; i < count; i++)
             {
                 // The strict < 0 keeps the earliest of equal maxima: keys {3, 5, 5} return the
                 // element at index 1. The handler runs twice per step, so it should be cheap and
                 // have no side effects.
-                if (handler(Data).CompareTo(handler(allEnemy[i])) < 0)
+                if (handler(Data).CompareTo(handler(array[i])) < 0)
                 {
-                    Data = allEnemy[i];
+                    Data = array[i];
                 }
             }
             return Data;
@@ -106,23 +106,23 @@ namespace DrateRio.Helper
         /// </summary>
         /// <typeparam name="T">数组类型</typeparam>
         /// <typeparam name="R">用于判定的参数类型</typeparam>
-        /// <param name="allEnemy">数组</param>
+        /// <param name="array">数组</param>
         /// <param name="handler">事件</param>
-        public static T GetMin<T, R>(this T[] allEnemy, Func<T, R> handler) where R : IComparable
+        public static T GetMin<T, R>(this T[] array, Func<T, R> handler) where R : IComparable
         {
-            if (allEnemy == null || allEnemy.Length == 0)
+            if (array == null || array.Length == 0)
             {
                 return default(T);
             }
 
-            var Data = allEnemy[0];
-            var count = allEnemy.Length;
+            var Data = array[0];
+            var count = array.Length;
             for (int i = 1; i < count; i++)
             {
                 // The strict > 0 keeps the earliest of equal minima.
-                if (handler(Data).CompareTo(handler(allEnemy[i])) > 0)
+                if (handler(Data).CompareTo(handler(array[i])) > 0)
                 {
-                    Data = allEnemy[i];
+                    Data = array[i];
                 }
             }
             return Data;
@@ -183,14 +183,14 @@ namespace DrateRio.Helper
         /// <summary>
         /// 用于获得数组中，指定参数的数组
         /// </summary>
-        public static R[] Switch<T, R>(this T[] allEnemy, Func<T, R> handler)
+        public static R[] Switch<T, R>(this T[] array, Func<T, R> handler)
         {
             // Builds a new array of the same length and leaves the source untouched.
-            var count = allEnemy.Length;
+            var count = array.Length;
             R[] datas = new R[count];
             for (int i = 0; i < count; i++)
             {
-                datas[i] = handler(allEnemy[i]);
+                datas[i] = handler(array[i]);
             }
             return datas;
         }
