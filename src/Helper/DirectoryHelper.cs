@@ -87,8 +87,8 @@ namespace DrateRio.Helper
                 map = new Dictionary<string, string>();
             }
 
-            var files = new DirectoryInfo(dir);
-            FileSystemInfo[] fileSysInfos = files.GetFileSystemInfos();
+            var directory = new DirectoryInfo(dir);
+            FileSystemInfo[] fileSysInfos = directory.GetFileSystemInfos();
 
             foreach (FileSystemInfo fileSysInfo in fileSysInfos)
             {
@@ -131,8 +131,8 @@ namespace DrateRio.Helper
             if (dir == null)
                 dir = Application.dataPath;
 
-            var files = new DirectoryInfo(dir);
-            FileSystemInfo[] fileSysInfos = files.GetFileSystemInfos();
+            var directory = new DirectoryInfo(dir);
+            FileSystemInfo[] fileSysInfos = directory.GetFileSystemInfos();
 
             foreach (FileSystemInfo fileSysInfo in fileSysInfos)
             {
